@@ -12,8 +12,7 @@ public class Collectable : MonoBehaviour
         {
             Debug.LogError("Can't find GameController");
         }
-
-        if(gm.GetComponent<GameManager>() == null)
+        else if(gm.GetComponent<GameManager>() == null)
         {
             Debug.LogError("Can't find gameManager");
         }

@@ -11,9 +11,7 @@ public class GetCaught : MonoBehaviour
         {
             Debug.LogError("Can't find GameController");
         }
-
-        // If no GameController was found, gm is null and this check throws rather than logging.
-        if(gm.GetComponent<GameManager>() == null)
+        else if(gm.GetComponent<GameManager>() == null)
         {
             Debug.LogError("Can't find gameManager");
         }

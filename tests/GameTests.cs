@@ -73,4 +73,11 @@ public class GameTests
         True(audio.AS.isPlaying);
         Contains(audio.AS.clip, audio.Audios);
     }
+
+    [Fact]
+    public void MissingGameControllerIsOnlyLogged()
+    {
+        objects.Clear();
+        new GameObject().AddComponent(new Collectable()).gameObject.AddComponent(new GetCaught());
+    }
 }

@@ -54,7 +54,7 @@ public class GameObject : Object
 
     public void SetActive(bool value)
     {
-        if (activeSelf && !value)
+        if (activeSelf && !(activeSelf = value))
         {
             SendMessage("OnDisable");
         }
@@ -74,7 +74,7 @@ public class Component : Object
     public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
 
     internal void Call(string methodName, params object[] args) =>
-        GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(this, args);
+        GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(this, args);
 }
 
 public class MonoBehaviour : Component { }

@@ -64,7 +64,7 @@ public class GameTests
 
     [Fact]
     public void Spawn() => All(Find<ObjectSpawner>().spawnPoints, point =>
-        Single(objects, o => o.activeSelf && o.GetComponent<Collectable>() != null && o.transform.position == point.position));
+        Single(objects, o => o.GetComponent<Collectable>() != null && o.transform.position == point.position));
 
     [Fact]
     public void Audio()

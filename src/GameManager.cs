@@ -11,6 +11,7 @@ public class GameManager : MonoBehaviour
         // persist across scenes.
         if(GameObject.FindGameObjectsWithTag(tag).Length > 1)
         {
+            gameObject.SetActive(false);
             Destroy(gameObject);
         }
         DontDestroyOnLoad(gameObject);

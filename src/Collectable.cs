@@ -19,8 +19,10 @@ public class Collectable : MonoBehaviour
     }
     void OnDisable()
     {
-        // Disabling is what counts a pickup, so deactivating a collectable by any other route also
-        // adds to the count.
-        gm.GetComponent<GameManager>().currentCollectables +=1;
+        // Deactivating by any route counts a pickup; an unload leaves it active, uncounted.
+        if(!gameObject.activeSelf)
+        {
+            gm.GetComponent<GameManager>().currentCollectables +=1;
+        }
     }
 }
